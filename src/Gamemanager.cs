@@ -60,6 +60,8 @@ public class Gamemanager : MonoBehaviour {
 	}
 
 	public void Onhome(){
-
+		Time.timeScale = 1;
+		StaticVariables.isBackPressed = true;
+		Application.LoadLevel (0);
 	}
 }
