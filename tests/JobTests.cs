@@ -110,9 +110,10 @@ public class JobTests
 		Run ("press Escape");
 		Assert.True (Active ("PausePanel"));
 
-		Player.Start (scene);
-		Run ("click OnNext");
+		// Next from game over leaves time running in the next scene.
+		Run ("click OnResumeBtn", "wait 60.2", "click OnNext", "wait 0.1");
 		Assert.Equal (next, Player.Levels[Application.loadedLevel]);
+		Assert.Equal (1, Time.timeScale);
 		Player.Start (scene);
 		Run ("click OnHomeBtn");
 		Assert.Equal (home, Player.Levels[Application.loadedLevel]);
