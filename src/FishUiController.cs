@@ -50,6 +50,7 @@ public class FishUiController : MonoBehaviour {
 	}
 
 	public void OnPauseBtn(){
+		pause_ad_counter++;
 		if (pause_ad_counter % 2 == 0 && pause_ad_counter != 0) {
 			admob_To_call.instance.showInterstitial ();
 		}

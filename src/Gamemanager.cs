@@ -47,6 +47,7 @@ public class Gamemanager : MonoBehaviour {
 
 		PausePanel.SetActive (false);
 		GameOverPanel.SetActive (false);
+		AudioListener.volume=1;
 		Time.timeScale = 1; 
 		 Application.LoadLevel (Application.loadedLevel);
 		

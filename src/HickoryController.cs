@@ -560,6 +560,7 @@ public class HickoryController : MonoBehaviour
 
     public void OnPauseClicked()
     {
+        pause_ad_counter++;
         // Shows an ad only on even, non-zero counts: 2, 4 and so on.
         if (pause_ad_counter % 2 == 0 && pause_ad_counter != 0)
         {

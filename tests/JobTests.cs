@@ -94,6 +94,10 @@ public class JobTests
 		Assert.Equal (1, Time.timeScale);
 		Assert.False (Active ("PausePanel"));
 		Assert.True (Player.Get (music).GetComponent<AudioSource> ().isPlaying);
+		// The fish rhyme shows an ad on every second pause.
+		Run ("click OnPauseBtn");
+		Assert.Equal (ads, admob_To_call.instance.interstitials);
+		Run ("click OnResumeBtn");
 
 		Run ("wait 59.9");
 		Assert.False (GameControllerUrdu.gameover);
@@ -118,7 +122,7 @@ public class JobTests
 		Run ("click OnHomeBtn");
 		Assert.Equal (home, Player.Levels[Application.loadedLevel]);
 		Assert.True (StaticVariables.isBackPressed);
-		Assert.Equal (ads, admob_To_call.instance.interstitials);
+		Assert.Equal (2 * ads, admob_To_call.instance.interstitials);
 	}
 
 	[Fact]
@@ -136,6 +140,7 @@ public class JobTests
 		Run ("press Escape", "click OnRestart");
 		Assert.Equal (1, Application.loadedLevel);
 		Assert.Equal (1, Time.timeScale);
+		Assert.Equal (1, AudioListener.volume);
 		Run ("click Onnext");
 		Assert.Equal (2, Application.loadedLevel);
 		Player.Start ("Aik bandar ny kholi dukaan");
