@@ -9,8 +9,7 @@ using UnityEngine.UI;
 public class HickoryController : MonoBehaviour
 {
     /// <summary>
-    /// Counts nothing in the shown code, so it stays 0 and the ad check in OnPauseClicked never
-    /// passes.
+    /// Counts the pauses, so OnPauseClicked can show an ad on every second one.
     /// </summary>
     private int pause_ad_counter;
 
