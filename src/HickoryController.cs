@@ -44,7 +44,7 @@ public class HickoryController : MonoBehaviour
     public GameObject PlayPanel;
     public GameObject PausePanel;
     public GameObject GameOvrPanel;
-    private float t1;
+    private float zoomTime;
     /// <summary>
     /// Starts the timeline 1.5 s ahead: at TotalTime 0, CurrentTime is already 1.5, so the first
     /// window at 2 s opens half a second after load.
@@ -140,11 +140,12 @@ public class HickoryController : MonoBehaviour
         //Frame 4 Camera zoom
         if (CurrentTime > 6f && CurrentTime < 9f)
         {
-            t1 = t1 + Time.deltaTime;
-            // t1 only grows inside this window, so the zoom holds its last size afterwards. The
-            // inner SmoothStep clamps t1/25 between 0.1 and 12, so over 3 s the size moves only
-            // slightly from 7 toward 4 before the camera is reset at 75 s.
-            Camera.main.orthographicSize = Mathf.SmoothStep(7f, 4f, Mathf.SmoothStep(0.1f, 12f, t1 / speed));
+            zoomTime = zoomTime + Time.deltaTime;
+            // zoomTime only grows inside this window, so the zoom holds its last size afterwards.
+            // The inner SmoothStep eases zoomTime/25 from 0.1 towards 12 and the outer one clamps
+            // that to 1, so over 3 s the size goes from about 6.9 to about 5.2 and stays there
+            // until the camera is reset at 75 s.
+            Camera.main.orthographicSize = Mathf.SmoothStep(7f, 4f, Mathf.SmoothStep(0.1f, 12f, zoomTime / speed));
         }
 
         if (CurrentTime > 7f && CurrentTime < 10.5f)
