@@ -72,7 +72,6 @@ public class FishUiController : MonoBehaviour {
 		Time.timeScale = 1;
 		
 		admob_To_call.instance.showInterstitial ();
-		GameObject obj = GameObject.Find ("Machli(Clone)");
 		StaticVariables.isBackPressed = true;
 		Application.LoadLevel (Application.loadedLevel);
 

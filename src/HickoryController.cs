@@ -554,8 +554,7 @@ public class HickoryController : MonoBehaviour
     public void OnNextButton()
     {
         // Uses build index order: this needs another scene after this one in the build settings.
-        int CurrentSceneIndex = Application.loadedLevel;
-        Application.LoadLevel(CurrentSceneIndex + 1);
+        Application.LoadLevel(Application.loadedLevel + 1);
     }
 
     public void OnPauseClicked()
@@ -597,7 +596,6 @@ public class HickoryController : MonoBehaviour
         // value outlasts the scene load.
         Time.timeScale = 1.0f;
         admob_To_call.instance.showInterstitial();
-        GameObject currentBundle = GameObject.Find("bundlehickorydicory(Clone)");
         // Set before reloading the current scene so code that reads it after the load can tell it
         // came from the home button.
         StaticVariables.isBackPressed = true;
