@@ -1,4 +1,4 @@
-// The start: does the host's part that Unity's player and scene files do. It names the scenes in
+// Does the host's part that Unity's player and scene files do: it names the scenes in
 // build order, builds a scene from its scripts when it is loaded and runs frames on typed
 // commands, one a line: wait S, press KEY, click METHOD, show NAME.
 using System;

@@ -4,9 +4,9 @@ using Xunit;
 // The scenes share the engine's statics, so the tests run one at a time.
 [assembly: CollectionBehavior (DisableTestParallelization = true)]
 
-public class JobTests
+public class SceneTests
 {
-	public JobTests ()
+	public SceneTests ()
 	{
 		StaticVariables.isBackPressed = false;
 		admob_To_call.instance.interstitials = 0;
